@@ -1,0 +1,76 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class MagicCoins : MonoBehaviour {
+
+    public int coins;
+
+    public Text coinsText;
+
+	private GameObject Admob;
+	private AdmobManager2 AM2;
+
+    public void inicio()
+    {
+        coinsText.text = coins.ToString();
+        // Reads the stored balance after the label is drawn, so the label shows the old value
+        // until addCoins or subtractCoins updates it.
+        coins = PlayerPrefs.GetInt("coins");
+    }
+
+	// Update is called once per frame
+	void Update () {
+       
+    }
+
+    /// <summary>
+    /// Changes only the balance in memory; it is stored only when SaveCoins or ganarcoins runs.
+    /// </summary>
+    public void addCoins(int coinsToAdd)
+    {
+        coins = coins + coinsToAdd;
+        coinsText.text = coins.ToString();
+    }
+
+    public void subtractCoins(int coinsToSubtract)
+    {
+        // A spend that would go below zero changes nothing. Example: with 100 coins, subtracting
+        // 150 keeps 100.
+        if (coins-coinsToSubtract < 0)
+        {
+            Debug.Log("Ya no tengo coins ptabida");
+        }
+        else {
+            coins = coins - coinsToSubtract;
+            coinsText.text = coins.ToString();
+
+        }
+    }
+
+    void Start()
+    {
+        coins = PlayerPrefs.GetInt("coins");
+        coinsText.text = coins.ToString();
+
+		// Needs an object named "ADS" holding an AdmobManager2 in the scene when Start runs.
+		Admob = GameObject.Find("ADS");
+		AM2 = Admob.GetComponent<AdmobManager2>();
+    }
+
+    public void SaveCoins(string SaveCoins)
+    {
+        PlayerPrefs.SetInt("coins", coins);
+    }
+
+	/// <summary>
+	/// Adds 250 coins and stores them right after asking for the video, without waiting for it to
+	/// be watched.
+	/// </summary>
+	public void ganarcoins(){
+		AM2.ShowRewardBasedVideo();
+		coins = coins + 250;
+		coinsText.text = coins.ToString();
+		PlayerPrefs.SetInt("coins", coins);
+	}
+}
