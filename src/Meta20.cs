@@ -193,7 +193,7 @@ public class Meta20 : MonoBehaviour {
 			C8.SetActive(false);
 			C9.SetActive(false);
 			C10.SetActive(false);
-			ON4 = PlayerPrefs.GetInt("ON2");
+			ON4 = PlayerPrefs.GetInt("ON4");
 			
 		}
 		

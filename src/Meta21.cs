@@ -193,7 +193,7 @@ public class Meta21 : MonoBehaviour {
 			C8.SetActive(false);
 			C9.SetActive(false);
 			C10.SetActive(false);
-			ON5 = PlayerPrefs.GetInt("ON2");
+			ON5 = PlayerPrefs.GetInt("ON5");
 			
 		}
 		
