@@ -2,7 +2,7 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Initializes the Mobile Ads SDK, then creates a bottom banner view kept in a field.
+/// Initializes the Mobile Ads SDK, then creates and loads a bottom banner view kept in a field.
 /// </summary>
 public class AdBanner2 : MonoBehaviour
 {
@@ -21,6 +21,7 @@ public class AdBanner2 : MonoBehaviour
         string adUnityId = "YOUR_ADMOB_APP_ID";
 
         bannerView = new BannerView(adUnityId, AdSize.Banner, AdPosition.Bottom);
+        bannerView.LoadAd(new AdRequest.Builder().Build());
     }
 
    
