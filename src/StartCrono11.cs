@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Trigger zone that sets IniciarCrono11 to 1 when an object tagged "Player" enters; StopCrono11
+/// sets it back to 0.
+/// </summary>
+public class StartCrono11 : MonoBehaviour
+{
+    public int IniciarCrono11;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            IniciarCrono11 = 1;
+        }
+    }
+
+    /// <summary>
+    /// The string argument is ignored; it exists so the method can be bound to a UnityEvent with a
+    /// string parameter.
+    /// </summary>
+    public void StopCrono11(string pararCrono11)
+    {
+        IniciarCrono11 = 0;
+    }
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Trigger zone that sets IniciarCrono16 to 1 when an object tagged "Player" enters; StopCrono16
+/// sets it back to 0.
+/// </summary>
+public class StartCrono16 : MonoBehaviour
+{
+    public int IniciarCrono16;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+    }
+
+    private void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            IniciarCrono16 = 1;
+        }
+    }
+
+    /// <summary>
+    /// The string argument is ignored; it exists so the method can be bound to a UnityEvent with a
+    /// string parameter.
+    /// </summary>
+    public void StopCrono16(string pararCrono16)
+    {
+        IniciarCrono16 = 0;
+    }
+}
