@@ -77,7 +77,7 @@ namespace GoogleMobileAds.Api
     {
         internal static RewardBasedVideoAd instance = new RewardBasedVideoAd();
 
-        RewardBasedVideoAd() : base("rewarded video", null) { }
+        internal RewardBasedVideoAd() : base("rewarded video", null) { }
 
         public static RewardBasedVideoAd Instance => instance;
         public event EventHandler<Reward> OnAdRewarded;

@@ -44,7 +44,7 @@ namespace UnityEngine
             Input.mouseButtons.Clear();
             Input.axes.Clear();
             CrossPlatformInputManager.axes.Clear();
-            RewardBasedVideoAd.instance = (RewardBasedVideoAd)Activator.CreateInstance(typeof(RewardBasedVideoAd), true);
+            RewardBasedVideoAd.instance = new RewardBasedVideoAd();
         }
 
         /// <summary>One frame: Start for what has not started, then every Update, every LateUpdate, then a pending scene load.</summary>
