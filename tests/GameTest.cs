@@ -25,6 +25,8 @@ public abstract class GameTest : IDisposable
     protected static Type Script(string name) => typeof(Meta1).Assembly.GetType(name, true);
     protected static object Get(object target, string field) => target.GetType().GetField(field).GetValue(target);
     protected static void Call(object target, string method, params object[] args) => target.GetType().GetMethod(method).Invoke(target, args);
+    /// <summary>The track scene's first bike's "Moto_Meta" child, what a finish line counts.</summary>
+    protected static GameObject Rider => TrackScene.Bikes[0].transform.GetChild(0).gameObject;
     protected static GameObject Tagged(string tag) => new GameObject(tag) { tag = tag };
 
     /// <summary>Track n's start line ("Linea de SalidaN" with StartCronoN and CronoN) and finish ("MetaNº" with MetaN).</summary>

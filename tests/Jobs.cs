@@ -9,6 +9,8 @@ using Xunit;
 /// <summary>One short test for each job of the game, run as Unity runs the scripts.</summary>
 public class Jobs : GameTest
 {
+    static readonly Vector2 Vector2Zero = new Vector2(0f, 0f);
+
     [Fact]
     public void J1_ChooseTheLanguage()
     {
@@ -308,8 +310,6 @@ public class Jobs : GameTest
         Assert.False(pedal.LuzTraseraOn.activeSelf);
     }
 
-    static readonly Vector2 Vector2Zero = new Vector2(0f, 0f);
-
     [Fact]
     public void J10_LapTimer()
     {
@@ -325,7 +325,7 @@ public class Jobs : GameTest
 
         Host.Trigger(TrackScene.StartLine, TrackScene.Bikes[0].gameObject);
         Host.Run(1f);
-        Host.Trigger(TrackScene.Finish.gameObject, TrackScene.Bikes[0].transform.GetChild(0).gameObject);
+        Host.Trigger(TrackScene.Finish.gameObject, Rider);
         Host.Frame();
         Assert.Equal(" ", TrackScene.Timer.TextTime.text);
     }
@@ -337,7 +337,7 @@ public class Jobs : GameTest
         var finish = TrackScene.Finish;
         Host.Trigger(TrackScene.StartLine, TrackScene.Bikes[0].gameObject);
         Host.Run(10f);
-        Host.Trigger(finish.gameObject, TrackScene.Bikes[0].transform.GetChild(0).gameObject);
+        Host.Trigger(finish.gameObject, Rider);
         Assert.True(finish.PanelGanador.activeSelf);
         Assert.False(finish.PanelPerdedor.activeSelf);
         Assert.Equal("10.00", finish.TiempoMeta.text);

@@ -8,8 +8,6 @@ using Xunit;
 /// <summary>The rules, branches and error paths the jobs rest on.</summary>
 public class Rules : GameTest
 {
-    GameObject Rider => TrackScene.Bikes[0].transform.GetChild(0).gameObject;
-
     [Fact]
     public void ALessonIsWonAtOrUnderItsTargetAndPaysPrimaryCoinsOnlyOnTheFirstWin()
     {
