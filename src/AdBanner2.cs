@@ -18,10 +18,15 @@ public class AdBanner2 : MonoBehaviour
 
     private void RequestBanner()
     {
-        string adUnityId = "YOUR_ADMOB_APP_ID";
+        string adUnityId = "YOUR_BANNER_AD_UNIT_ID";
 
         bannerView = new BannerView(adUnityId, AdSize.Banner, AdPosition.Bottom);
         bannerView.LoadAd(new AdRequest.Builder().Build());
+    }
+
+    private void OnDestroy()
+    {
+        bannerView.Destroy();
     }
 
    

@@ -54,16 +54,15 @@ public class AdmobManager2 : MonoBehaviour // gestiona los coins
         if (rewardBaseVideo.IsLoaded())
         {
             rewardBaseVideo.Show();
-            // The 250 coins are added here, when the video starts showing. The reward handler
-            // below only logs.
-            Save = 1;
-            coins = coins + 250; //cantidad de monedas ganadas al final del video
             
         }
     }
 
     public void HandleRewardBaseVideoRewarded(object sender, Reward args) // lo que calculas al final del anuncio
     {
+        // The 250 coins are added only when the video has been watched to its end.
+        Save = 1;
+        coins = coins + 250; //cantidad de monedas ganadas al final del video
         string type = args.Type;
         double amount = args.Amount;
         MonoBehaviour.print("HandleRewardBasedVideoRewarded event received for " + amount.ToString() + " " + type);
@@ -84,6 +83,7 @@ public class AdmobManager2 : MonoBehaviour // gestiona los coins
         if (FSave >= 0.1f)
         {
             Save = 0;
+            FSave = 0f;
             PlayerPrefs.SetInt("coins", coins); //guardas las monedas
             MagicCB.inicio();
 
@@ -92,6 +92,11 @@ public class AdmobManager2 : MonoBehaviour // gestiona los coins
 
         // inicio runs every frame, whether or not a save happened.
         MagicCB.inicio();
+    }
+
+    private void OnDestroy()
+    {
+        rewardBaseVideo.OnAdRewarded -= HandleRewardBaseVideoRewarded;
     }
 
     

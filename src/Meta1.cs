@@ -68,7 +68,7 @@ public class Meta1 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other) {
 		
-		if (other.gameObject.tag == "Moto_Meta") {
+		if (other.gameObject.tag == "Moto_Meta" && MetaCruzada == 0) {
 			// A tie with the target counts as a win because the comparison is <=.
 			if (TiempoB <= TiempoABatir) {
 				AdmobB.ShowInterstitial (); // Admob fucntion

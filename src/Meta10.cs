@@ -68,7 +68,7 @@ public class Meta10 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other) {
 
-		if (other.gameObject.tag == "Moto_Meta") {
+		if (other.gameObject.tag == "Moto_Meta" && MetaCruzada10 == 0) {
 			// A tie with the target time counts as a win because the comparison is <=.
 			if (TiempoB10 <= TiempoABatir10) {
 				AdmobB.ShowInterstitial (); // Admob fucntion

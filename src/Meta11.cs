@@ -68,7 +68,7 @@ public class Meta11 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other) {
 
-		if (other.gameObject.tag == "Moto_Meta") {
+		if (other.gameObject.tag == "Moto_Meta" && MetaCruzada11 == 0) {
 			// A tie with the target time counts as a win because the comparison is <=.
 			if (TiempoB11 <= TiempoABatir11) {
 				AdmobB.ShowInterstitial (); // Admob fucntion

@@ -68,7 +68,7 @@ public class Meta13 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other) {
 
-		if (other.gameObject.tag == "Moto_Meta") {
+		if (other.gameObject.tag == "Moto_Meta" && MetaCruzada13 == 0) {
 			// A tie with the target time counts as a win because the comparison is <=.
 			if (TiempoB13 <= TiempoABatir13) {
 				AdmobB.ShowInterstitial (); // Admob fucntion

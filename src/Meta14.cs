@@ -105,7 +105,7 @@ public class Meta14 : MonoBehaviour {
 		// A crossing at Speed 10 or more is ignored entirely, with no lose panel and no time
 		// shown.
 		if(Speed < 10) {
-			if (other.gameObject.tag == "Moto_Meta") {
+			if (other.gameObject.tag == "Moto_Meta" && MetaCruzada14 == 0) {
 				if (TiempoB14 <= TiempoABatir14) {
 					AdmobB.ShowInterstitial (); // Admob fucntion
 					PanelGanador14.SetActive (true);

@@ -105,7 +105,7 @@ public class Meta15 : MonoBehaviour {
 		// A crossing at Speed 10 or more is ignored entirely, with no lose panel and no time
 		// shown.
 		if(Speed < 10) {
-			if (other.gameObject.tag == "Moto_Meta") {
+			if (other.gameObject.tag == "Moto_Meta" && MetaCruzada15 == 0) {
 				if (TiempoB15 <= TiempoABatir15) {
 					AdmobB.ShowInterstitial (); // Admob fucntion
 					PanelGanador15.SetActive (true);

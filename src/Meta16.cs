@@ -79,7 +79,7 @@ public class Meta16 : MonoBehaviour {
 
 	void OnTriggerEnter(Collider other) {
 
-		if(other.gameObject.tag == "Moto_Meta") {
+		if(other.gameObject.tag == "Moto_Meta" && MetaCruzada16 == 0) {
 			// A tie with the target time counts as a win because the comparison is <=.
 			if (TiempoB16 <= TiempoABatir16) {
 				AdmobB.ShowInterstitial (); // Admob fucntion

@@ -238,7 +238,7 @@ public class Meta17 : MonoBehaviour
    
    {
 
-        if (other.gameObject.tag == "Moto_Meta")
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada17 == 0)
         {
             PanelMeta17.SetActive(true);
             // The targets are checked one after another, not as exclusive branches. A fast lap can

@@ -196,7 +196,7 @@ public class Meta18 : MonoBehaviour
 
     {
 
-        if (other.gameObject.tag == "Moto_Meta")
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada18 == 0)
         {
             PanelMeta18.SetActive(true);
             // Each target is tested on its own, so one fast lap can collect all three rewards

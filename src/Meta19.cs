@@ -218,7 +218,7 @@ public class Meta19 : MonoBehaviour
 
     {
 
-        if (other.gameObject.tag == "Moto_Meta")
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada19 == 0)
         {
             PanelMeta19.SetActive(true);
             // The checks are independent, so a single lap can pass all three targets and collect

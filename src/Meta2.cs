@@ -111,7 +111,7 @@ public class Meta2 : MonoBehaviour {
 	
 	void OnTriggerEnter(Collider other) 
 	{
-		if(other.gameObject.tag == "Moto_Meta") 
+		if(other.gameObject.tag == "Moto_Meta" && MetaCruzada2 == 0) 
 		{
 			// Equal time counts as a win, since the test is less than or equal.
 			if(TiempoB2 <= TiempoABatir2)

@@ -210,7 +210,7 @@ public class Meta20 : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	
 	{ 
-		if(other.gameObject.tag == "Moto_Meta") 
+		if(other.gameObject.tag == "Moto_Meta" && MetaCruzada20 == 0) 
 		{
 			PanelMeta20.SetActive(true);
 			

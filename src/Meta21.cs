@@ -210,7 +210,7 @@ public class Meta21 : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	
 	{ 
-		if(other.gameObject.tag == "Moto_Meta") 
+		if(other.gameObject.tag == "Moto_Meta" && MetaCruzada21 == 0) 
 		{
 			PanelMeta21.SetActive(true);
 			

@@ -222,7 +222,7 @@ public class Meta22 : MonoBehaviour {
 	void OnTriggerEnter(Collider other)
 	
 	{ 
-		if(other.gameObject.tag == "Moto_Meta") 
+		if(other.gameObject.tag == "Moto_Meta" && MetaCruzada22 == 0) 
 		{
 			PanelMeta22.SetActive(true);
 			

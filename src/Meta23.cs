@@ -284,9 +284,9 @@ public class Meta23 : MonoBehaviour {
     ///----------------ALGORITMO META SUBIDA Y RECORD
     private void OnTriggerEnter(Collider other)
     {
-        // Only colliders tagged "Moto_Meta" count as a finish. This method does not check
-        // MetaCruzada23, so the block runs again on every re-entry.
-        if (other.gameObject.tag == "Moto_Meta")
+        // Only colliders tagged "Moto_Meta" count as a finish, and only once until ResetMeta23
+        // clears MetaCruzada23.
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada23 == 0)
         {
             PanelMeta23.SetActive(true);                                        //Mostrar el panel de meta
 

@@ -304,9 +304,9 @@ public class Meta24 : MonoBehaviour {
     ///----------------ALGORITMO META SUBIDA Y RECORD
     private void OnTriggerEnter(Collider other)
     {
-        // Only objects tagged "Moto_Meta" trigger a finish. Re-entering the trigger repeats the
-        // whole block, counters included.
-        if (other.gameObject.tag == "Moto_Meta")
+        // Only objects tagged "Moto_Meta" trigger a finish, and only once until ResetMeta24 clears
+        // MetaCruzada24.
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada24 == 0)
         {
             PanelMeta24.SetActive(true);                                        //Mostrar el panel de meta
 

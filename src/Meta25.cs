@@ -288,8 +288,8 @@ public class Meta25 : MonoBehaviour {
     ///----------------ALGORITMO META SUBIDA Y RECORD
     private void OnTriggerEnter(Collider other)
     {
-        // Only "Moto_Meta" objects count as a finish. Each re-entry processes the finish again.
-        if (other.gameObject.tag == "Moto_Meta")
+        // Only "Moto_Meta" objects count as a finish, once until ResetMeta25 clears MetaCruzada25.
+        if (other.gameObject.tag == "Moto_Meta" && MetaCruzada25 == 0)
         {
             PanelMeta25.SetActive(true);                                        //Mostrar el panel de meta
 

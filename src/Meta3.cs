@@ -92,7 +92,7 @@ public class Meta3 : MonoBehaviour {
 
 void OnTriggerEnter(Collider other) {
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada3==0){
 	
 	// A time equal to the target counts as a win.
 	if (TiempoB3<=TiempoABatir3){

@@ -120,7 +120,7 @@ void OnTriggerEnter(Collider other) {
 	// 0.1 m/s.
 	if(Speed<10){
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada4==0){
 	
 	// A time equal to the target wins. The first win pays PrimaryCoins4, and later wins pay
 	// SecundaryCoins4.

@@ -115,7 +115,7 @@ public class Meta5 : MonoBehaviour {
 void OnTriggerEnter(Collider other) {
 	// A crossing counts only below Speed 10, which is 0.1 m/s of rigidbody velocity.
 	if(Speed<10){
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada5==0){
 	
 	// A time equal to the target wins. The first win pays PrimaryCoins5, and later wins pay
 	// SecundaryCoins5.

@@ -114,7 +114,7 @@ void OnTriggerEnter(Collider other) {
 	// A crossing counts only below Speed 10, which is 0.1 m/s of rigidbody velocity.
 	if(Speed<10){
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada6==0){
 	
 	// A time equal to the target wins. The first win pays PrimaryCoins6, and later wins pay
 	// SecundaryCoins6.

@@ -91,7 +91,7 @@ public class Meta7 : MonoBehaviour {
 
 void OnTriggerEnter(Collider other) {
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada7==0){
 	
 	// A time equal to the target counts as a win.
 	if (TiempoB7<=TiempoABatir7){

@@ -92,7 +92,7 @@ public class Meta8 : MonoBehaviour {
 
 void OnTriggerEnter(Collider other) {
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada8==0){
 	
 	// A time equal to the target counts as a win.
 	if (TiempoB8<=TiempoABatir8){

@@ -90,7 +90,7 @@ public class Meta9 : MonoBehaviour {
 
 void OnTriggerEnter(Collider other) {
 	
-if(other.gameObject.tag =="Moto_Meta"){
+if(other.gameObject.tag =="Moto_Meta" && MetaCruzada9==0){
 	
 	// A time equal to the target counts as a win.
 	if (TiempoB9<=TiempoABatir9){

@@ -25,6 +25,8 @@ public class SelectMotoScr : MonoBehaviour {
 			Cam1.SetActive (false);
 			Moto2.SetActive (false);
 			Cam2.SetActive (false);
+			Moto3.SetActive(false);
+			Cam3.SetActive(false);
 			
 		}
 		if(SelectMoto == 1){
@@ -34,6 +36,8 @@ public class SelectMotoScr : MonoBehaviour {
 			Cam1.SetActive (true);
 			Moto2.SetActive (false);
 			Cam2.SetActive (false);
+			Moto3.SetActive(false);
+			Cam3.SetActive(false);
 			
 		}
 		if(SelectMoto == 2){
@@ -43,6 +47,8 @@ public class SelectMotoScr : MonoBehaviour {
 			Cam1.SetActive (false);
 			Moto2.SetActive (true);
 			Cam2.SetActive (true);
+			Moto3.SetActive(false);
+			Cam3.SetActive(false);
 			
 		}
 

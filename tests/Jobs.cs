@@ -140,6 +140,22 @@ public class Jobs : GameTest
         Assert.False(video.Ads.interactable);
         Host.Run(0.1f);
         Assert.Equal(0, PlayerPrefs.GetInt("ReintentosVideo"));
+
+        // AdmobManager2 pays when the video has been watched to its end, and saves that once.
+        Host.LoadScene(Scenes.Menu);
+        Host.Frame();
+        var manager = GameObject.Find("ADS").GetComponent<AdmobManager2>();
+        manager.ShowRewardBasedVideo();
+        Host.Run(0.2f);
+        Assert.Equal(370, PlayerPrefs.GetInt("coins"));
+        Host.WatchVideo(new Reward { Type = "coins", Amount = 250 });
+        Host.Run(0.2f);
+        Assert.Equal(620, PlayerPrefs.GetInt("coins"));
+        Assert.Equal("620", MenuScene.Coins.coinsText.text);
+        MenuScene.Coins.subtractCoins(20);
+        MenuScene.Coins.SaveCoins("save");
+        Host.Run(0.2f);
+        Assert.Equal(600, PlayerPrefs.GetInt("coins"));
     }
 
     [Fact]
@@ -255,6 +271,10 @@ public class Jobs : GameTest
         Assert.False(select.Cam.activeSelf || select.Cam1.activeSelf);
         Assert.True(TrackScene.Loader.Canvas2.activeSelf && TrackScene.Loader.Pista2.activeSelf);
         Assert.False(TrackScene.Loader.Canvas1.activeSelf || TrackScene.Loader.PistaT1.activeSelf);
+        TrackScene.Bikes[3].gameObject.SetActive(true);
+        select.Cam3.SetActive(true);
+        Host.Frame();
+        Assert.False(TrackScene.Bikes[3].gameObject.activeSelf || select.Cam3.activeSelf);
 
         var tests = new GameObject("Moto").AddComponent<PositionPruebasBike>();
         Host.Frame();
@@ -347,6 +367,10 @@ public class Jobs : GameTest
         Host.Run(0.1f);
         Assert.Equal(100, PlayerPrefs.GetInt("coins"));
         Assert.Equal("100", finish.TextCoins.text);
+        Host.Trigger(finish.gameObject, Rider);
+        Host.Run(0.1f);
+        Assert.Equal(100, PlayerPrefs.GetInt("coins"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Control1"));
 
         finish.ResetMeta("reset");
         Host.Frame();
@@ -510,8 +534,8 @@ public class Jobs : GameTest
         Host.Spawn<AdBanner2>("AdBanner2");
         var ads = Host.Spawn<AdmobManager1>("ADS");
         Host.Frame();
-        Assert.Equal(3, Host.AdsLoaded.Count(id => id == "YOUR_BANNER_AD_UNIT_ID"));
-        Assert.Contains("YOUR_ADMOB_APP_ID", Host.AdsLoaded);
+        Assert.Equal(4, Host.AdsLoaded.Count(id => id == "YOUR_BANNER_AD_UNIT_ID"));
+        Assert.DoesNotContain("YOUR_ADMOB_APP_ID", Host.AdsLoaded);
         Assert.Contains("YOUR_INTERSTITIAL_AD_UNIT_ID_5", Host.AdsLoaded);
         Assert.Contains("YOUR_REWARDED_AD_UNIT_ID", Host.AdsLoaded);
 

@@ -23,11 +23,13 @@ public class Rules : GameTest
         Assert.Equal(new[] { 0, 0 }, new[] { "Passed1", "coins" }.Select(PlayerPrefs.GetInt));
         Assert.Empty(Host.AdsShown);
 
+        finish.ResetMeta("reset");
         finish.TiempoABatir = finish.TiempoB;
         Host.Trigger(finish.gameObject, Rider);
         Host.Run(0.2f);
         Assert.True(finish.PanelGanador.activeSelf);
         Assert.Equal(100, PlayerPrefs.GetInt("coins"));
+        finish.ResetMeta("reset");
         finish.TiempoABatir = 30f;
         Host.Trigger(finish.gameObject, Rider);
         Host.Run(0.2f);
@@ -162,6 +164,9 @@ public class Rules : GameTest
             Host.Frame();
             Assert.Equal("1.00", ((Text)Get(meta, "TiempoMeta" + s)).text);
             Assert.Equal(" ", ((Text)Get(crono, "TextTime" + s)).text);
+            Host.Run(1f);
+            Host.Trigger(meta.gameObject, Tagged("Moto_Meta"));
+            Assert.Equal("1.00", ((Text)Get(meta, "TiempoMeta" + s)).text);
             Call(start, "StopCrono" + s, "stop");
             Host.Frame();
             Assert.Equal(0f, Get(crono, "Tiempo" + s));
