@@ -2,11 +2,12 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 /// <summary>
-/// Loads a smart banner at the top of the screen when the object starts. No reference to the view
-/// is kept.
+/// Loads a smart banner at the top of the screen when the object starts, and destroys it with the
+/// object.
 /// </summary>
 public class AdBanner : MonoBehaviour
 {
+    private BannerView bannerView;
     // Start is called before the first frame update
     private void Start()
     {
@@ -19,8 +20,13 @@ public class AdBanner : MonoBehaviour
         // Marks the simulator and one listed device as test devices.
         AdRequest request = new AdRequest.Builder().AddTestDevice("SIMULATOR").AddTestDevice("YOUR_TEST_DEVICE_ID").Build();
 
-        BannerView bannerView = new BannerView(adUnityId, AdSize.SmartBanner, AdPosition.Top);
+        bannerView = new BannerView(adUnityId, AdSize.SmartBanner, AdPosition.Top);
         bannerView.LoadAd(request);
+    }
+
+    private void OnDestroy()
+    {
+        bannerView.Destroy();
     }
 
    

@@ -217,4 +217,9 @@ public class AdmobManager1 : MonoBehaviour // es el que controla los anuncios qu
         interstitial5.Destroy();
 
     }
+
+    private void OnDestroy()
+    {
+        rewardBaseVideo.OnAdRewarded -= HandleRewardBaseVideoRewarded;
+    }
 }

@@ -41,8 +41,7 @@ public class BikeInitialPosition : MonoBehaviour
 
         // Stop the bike from moving
         rb.velocity = new Vector3(0f, 0f, 0f);
-        // Angular velocity is not cleared here, so a spinning bike can keep turning after the
-        // reset.
+        rb.angularVelocity = new Vector3(0f, 0f, 0f);
         rb1.velocity = new Vector3(0f, 0f, 0f);
         rb2.velocity = new Vector3(0f, 0f, 0f);
         rb3.velocity = new Vector3(0f, 0f, 0f);

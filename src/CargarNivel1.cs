@@ -128,7 +128,7 @@ public class CargarNivel1 : MonoBehaviour
 
     //NIVEL 1
     Vector3 Prueba1 = new Vector3(238f, 46f, -430f);
-    Quaternion Prueba1_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba1_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 2
     Vector3 Prueba2 = new Vector3(-420f, 46f, -488f);
@@ -147,11 +147,11 @@ public class CargarNivel1 : MonoBehaviour
 
     //NIVEL 4
     Vector3 Prueba4 = new Vector3(238f, 46f, -430f);
-    Quaternion Prueba4_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba4_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 5
     Vector3 Prueba5 = new Vector3(239f, 37f, -750f);
-    Quaternion Prueba5_ = new Quaternion(0, 0, 0, 0);
+    Quaternion Prueba5_ = new Quaternion(0, 0, 0, 1);
 
     //NIVEL 6
     Vector3 Prueba6 = new Vector3(536f, 3f, 603f);
@@ -167,7 +167,7 @@ public class CargarNivel1 : MonoBehaviour
 
     //NIVEL 8
     Vector3 Prueba8 = new Vector3(238.62f, 46f, 0);
-    Quaternion Prueba8_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba8_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 9
     Vector3 Prueba9 = new Vector3(436.4126f, 46f, -400.4286f);
@@ -187,23 +187,23 @@ public class CargarNivel1 : MonoBehaviour
 
     //NIVEL 12
     Vector3 Prueba12 = new Vector3(238.6f, 46f, -409f);
-    Quaternion Prueba12_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba12_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 13
     Vector3 Prueba13 = new Vector3(238.6f, 46f, -409f);
-    Quaternion Prueba13_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba13_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 14
     Vector3 Prueba14 = new Vector3(238f, 46f, -430f);
-    Quaternion Prueba14_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba14_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 15
     Vector3 Prueba15 = new Vector3(238f, 46f, -430f);
-    Quaternion Prueba15_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba15_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //NIVEL 16
     Vector3 Prueba16 = new Vector3(238f, 46f, -430f);
-    Quaternion Prueba16_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion Prueba16_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //TUTORIAL 1
     Vector3 PruebaT1 = new Vector3(-452.9424f, 46f, -471.8405f);
@@ -218,7 +218,7 @@ public class CargarNivel1 : MonoBehaviour
 
     //TUTORIAL 3
     Vector3 PruebaT3 = new Vector3(655f, 46f, -162f);
-    Quaternion PruebaT3_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion PruebaT3_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //TUTORIAL 4
     Vector3 PruebaT4 = new Vector3(1278.402f, 14.5f, 1197.25f);
@@ -229,7 +229,7 @@ public class CargarNivel1 : MonoBehaviour
 
     //TUTORIAL 5
     Vector3 PruebaT5 = new Vector3(118f, 46f, -648f);
-    Quaternion PruebaT5_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion PruebaT5_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //TUTORIAL 6
     Vector3 PruebaT6 = new Vector3(-8f, 46f, -207f);
@@ -245,7 +245,7 @@ public class CargarNivel1 : MonoBehaviour
 
     //TUTORIAL 8
     Vector3 PruebaT8 = new Vector3(238.5f, 46f, -218f);
-    Quaternion PruebaT8_ = new Quaternion(0f, 0f, 0f, 0f);
+    Quaternion PruebaT8_ = new Quaternion(0f, 0f, 0f, 1f);
 
     //TUTORIAL 9
     Vector3 PruebaT9 = new Vector3(-630.5435f, 120.2f, -573.8728f);

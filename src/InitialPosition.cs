@@ -39,6 +39,7 @@ public class InitialPosition : MonoBehaviour
             transform.rotation = startRot;
 
             rb.velocity = new Vector3(0, 0, 0);
+            rb.angularVelocity = new Vector3(0, 0, 0);
         }
     }
 }

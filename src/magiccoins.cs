@@ -13,10 +13,8 @@ public class MagicCoins : MonoBehaviour {
 
     public void inicio()
     {
-        coinsText.text = coins.ToString();
-        // Reads the stored balance after the label is drawn, so the label shows the old value
-        // until addCoins or subtractCoins updates it.
         coins = PlayerPrefs.GetInt("coins");
+        coinsText.text = coins.ToString();
     }
 
 	// Update is called once per frame

@@ -183,6 +183,7 @@ namespace UnityEngine
         {
             foreach (var child in go.transform.children.ToList()) Remove(child.gameObject);
             foreach (var b in Behaviours(go)) if (b.on) { b.on = false; Send(b, "OnDisable"); }
+            foreach (var b in Behaviours(go)) if (b.awake) Send(b, "OnDestroy");
             go.destroyed = true;
             foreach (var c in go.components) c.destroyed = true;
             go.transform.parent?.children.Remove(go.transform);

@@ -286,6 +286,7 @@ namespace UnityEngine
     public class Rigidbody : Component
     {
         public Vector3 velocity { get; set; }
+        public Vector3 angularVelocity { get; set; }
         public bool freezeRotation { get; set; }
     }
 
