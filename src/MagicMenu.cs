@@ -147,7 +147,6 @@ public class MagicMenu : MonoBehaviour
         {
             FadeOffObj.SetActive(true);
             OffFade.Play("FadeOff");
-            tiempo += Time.deltaTime;
         }
         if (tiempo >= 0.6)
         {

@@ -127,8 +127,8 @@ public class Meta17 : MonoBehaviour
             Tick1o3B.SetActive(true);
         }
 
-        // Without a stored best time, only Highscore is blanked and HighscoreB keeps the "0.00"
-        // from above.
+        // Without a stored best time, only Highscore is blanked here; the no-best-time block below
+        // blanks both.
         if (PlayerPrefs.HasKey("Highscore"))
         {
             Highscore.text = PlayerPrefs.GetFloat("Highscore").ToString("F");
@@ -145,6 +145,8 @@ public class Meta17 : MonoBehaviour
         {
             PlayerPrefs.SetFloat("Highscore", 999999);
             NoHighscore.SetActive(true);
+            Highscore.text = " ";
+            HighscoreB.text = " ";
         }
         if (PrimerGuardadoHighscore == 1)
         {

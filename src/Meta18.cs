@@ -120,6 +120,8 @@ public class Meta18 : MonoBehaviour
         {
             PlayerPrefs.SetFloat("Highscore2", 999999);
             NoHighscore.SetActive(true);
+            Highscore2.text = " ";
+            HighscoreB2.text = " ";
         }
         if (PrimerGuardadoHighscore2 == 1)
         {

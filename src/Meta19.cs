@@ -131,6 +131,8 @@ public class Meta19 : MonoBehaviour
         {
             PlayerPrefs.SetFloat("Highscore3", 999999);
             NoHighscore.SetActive(true);
+            Highscore3.text = " ";
+            HighscoreB3.text = " ";
         }
         if (PrimerGuardadoHighscore3 == 1)
         {

@@ -120,6 +120,8 @@ public class Meta20 : MonoBehaviour {
 		{ 
 			PlayerPrefs.SetFloat("Highscore4",999999);
 			NoHighscore.SetActive(true);
+			Highscore4.text = " ";
+			HighscoreB4.text = " ";
 		}
 		
 	

@@ -122,6 +122,8 @@ public class Meta21 : MonoBehaviour {
 		{ 
 			PlayerPrefs.SetFloat("Highscore5",999999);
 			NoHighscore.SetActive(true);
+			Highscore5.text = " ";
+			HighscoreB5.text = " ";
 		}
 		
 		if(PrimerGuardadoHighscore5 == 1)

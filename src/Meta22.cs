@@ -126,6 +126,8 @@ public class Meta22 : MonoBehaviour {
 		{ 
 			PlayerPrefs.SetFloat("Highscore6",999999);
 			NoHighscore.SetActive(true);
+			Highscore6.text = " ";
+			HighscoreB6.text = " ";
 		}
 		
 		if(PrimerGuardadoHighscore6 == 1)

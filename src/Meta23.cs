@@ -189,7 +189,7 @@ public class Meta23 : MonoBehaviour {
         }
         else
         {
-            // Only the first label is blanked. HighscoreB7 keeps the text set above.
+            // Only the first label is blanked here; the no-record block below blanks HighscoreB7.
             Highscore7.text = " ";
         }
 
@@ -202,6 +202,8 @@ public class Meta23 : MonoBehaviour {
             // Guardar marks the first save.
             PlayerPrefs.SetFloat("Highscore7", 999999);                            //Setea un record alto en el primer momento 
             NoHighscore.SetActive(true);                                            //Muestra el texto NO record
+            Highscore7.text = " ";
+            HighscoreB7.text = " ";
         }
 
         // The placeholder is never shown as a time. While no finish has been saved, the

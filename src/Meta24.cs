@@ -197,7 +197,7 @@ public class Meta24 : MonoBehaviour {
         }
         else
         {
-            // Only Highscore8 is blanked. HighscoreB8 keeps the value written earlier.
+            // Only Highscore8 is blanked here; the no-record block below blanks HighscoreB8.
             Highscore8.text = " ";
         }
 
@@ -209,6 +209,8 @@ public class Meta24 : MonoBehaviour {
             // each Start until Guardar runs.
             PlayerPrefs.SetFloat("Highscore8", 999999);                            //Setea un record alto en el primer momento 
             NoHighscore.SetActive(true);                                            //Muestra el texto NO record
+            Highscore8.text = " ";
+            HighscoreB8.text = " ";
         }
 
         // After the first saved finish, the real best time is shown and the no-record text is

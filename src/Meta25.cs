@@ -189,7 +189,7 @@ public class Meta25 : MonoBehaviour {
         }
         else
         {
-            // Only the first label is blanked. HighscoreB9 keeps the text set earlier.
+            // Only the first label is blanked here; the no-record block below blanks HighscoreB9.
             Highscore9.text = " ";
         }
 
@@ -201,6 +201,8 @@ public class Meta25 : MonoBehaviour {
             // record. The value is rewritten on each Start until Guardar runs.
             PlayerPrefs.SetFloat("Highscore9", 999999);                            //Setea un record alto en el primer momento 
             NoHighscore.SetActive(true);                                            //Muestra el texto NO record
+            Highscore9.text = " ";
+            HighscoreB9.text = " ";
         }
 
         // After the first saved finish, the stored time is shown and the no-record text is hidden.

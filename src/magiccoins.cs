@@ -23,7 +23,7 @@ public class MagicCoins : MonoBehaviour {
     }
 
     /// <summary>
-    /// Changes only the balance in memory; it is stored only when SaveCoins or ganarcoins runs.
+    /// Changes only the balance in memory; it is stored only when SaveCoins runs.
     /// </summary>
     public void addCoins(int coinsToAdd)
     {
@@ -62,13 +62,9 @@ public class MagicCoins : MonoBehaviour {
     }
 
 	/// <summary>
-	/// Adds 250 coins and stores them right after asking for the video, without waiting for it to
-	/// be watched.
+	/// Asks for the video; AdmobManager2 adds and stores the 250 coins once it has been watched.
 	/// </summary>
 	public void ganarcoins(){
 		AM2.ShowRewardBasedVideo();
-		coins = coins + 250;
-		coinsText.text = coins.ToString();
-		PlayerPrefs.SetInt("coins", coins);
 	}
 }

@@ -96,7 +96,9 @@ public class Jobs : GameTest
         Host.Frame();
         Assert.True(menu.FadeOffObj.activeSelf && menu.CamaraPrincipal.activeSelf && menu.Moto.activeSelf);
         Assert.False(menu.CamaraGarage.activeSelf);
-        Host.Run(0.6f);
+        Host.Run(0.5f);
+        Assert.True(menu.FadeOffObj.activeSelf);
+        Host.Run(0.1f);
         Assert.False(menu.FadeOffObj.activeSelf);
 
         fade.Fade("fade");
@@ -120,17 +122,24 @@ public class Jobs : GameTest
         Load(Scenes.Menu);
         var coins = MenuScene.Coins;
         Assert.Equal("100", coins.coinsText.text);
-        coins.addCoins(50);
-        coins.subtractCoins(200);
-        Assert.Equal("150", coins.coinsText.text);
-        coins.subtractCoins(30);
-        coins.SaveCoins("save");
-        Assert.Equal(120, PlayerPrefs.GetInt("coins"));
 
+        // The video pays only once it has been watched to its end, and saves that once.
         Assert.True(Host.Click(MenuScene.Video));
         Assert.Equal(new[] { "YOUR_REWARDED_AD_UNIT_ID" }, Host.AdsShown);
+        Host.Run(0.2f);
+        Assert.Equal(100, PlayerPrefs.GetInt("coins"));
+        Host.WatchVideo(new Reward { Type = "coins", Amount = 250 });
+        Host.Run(0.2f);
+        Assert.Equal(350, PlayerPrefs.GetInt("coins"));
+        Assert.Equal("350", coins.coinsText.text);
+
+        coins.addCoins(50);
+        coins.subtractCoins(500);
+        Assert.Equal("400", coins.coinsText.text);
+        coins.subtractCoins(30);
+        coins.SaveCoins("save");
+        Host.Run(0.2f);
         Assert.Equal(370, PlayerPrefs.GetInt("coins"));
-        Assert.Equal("370", coins.coinsText.text);
 
         var video = Host.Spawn<ActivarRewardedVideos>("Video");
         Host.Frame();
@@ -140,22 +149,6 @@ public class Jobs : GameTest
         Assert.False(video.Ads.interactable);
         Host.Run(0.1f);
         Assert.Equal(0, PlayerPrefs.GetInt("ReintentosVideo"));
-
-        // AdmobManager2 pays when the video has been watched to its end, and saves that once.
-        Host.LoadScene(Scenes.Menu);
-        Host.Frame();
-        var manager = GameObject.Find("ADS").GetComponent<AdmobManager2>();
-        manager.ShowRewardBasedVideo();
-        Host.Run(0.2f);
-        Assert.Equal(370, PlayerPrefs.GetInt("coins"));
-        Host.WatchVideo(new Reward { Type = "coins", Amount = 250 });
-        Host.Run(0.2f);
-        Assert.Equal(620, PlayerPrefs.GetInt("coins"));
-        Assert.Equal("620", MenuScene.Coins.coinsText.text);
-        MenuScene.Coins.subtractCoins(20);
-        MenuScene.Coins.SaveCoins("save");
-        Host.Run(0.2f);
-        Assert.Equal(600, PlayerPrefs.GetInt("coins"));
     }
 
     [Fact]
@@ -403,6 +396,17 @@ public class Jobs : GameTest
         Assert.True(trial.C0.activeSelf);
         Assert.False(trial.C3.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("ON"));
+
+        // A launch that never finishes, then the next launch: still no best time on show.
+        Host.Reset();
+        var unfinished = Track(17);
+        Host.Frame();
+        Object.Destroy(unfinished.Start.gameObject);
+        Object.Destroy(unfinished.Meta.gameObject);
+        var next = (Meta17)Track(17).Meta;
+        Host.Frame();
+        Assert.True(next.NoHighscore.activeSelf);
+        Assert.Equal((" ", " "), (next.Highscore.text, next.HighscoreB.text));
 
         Host.Reset();
         PlayerPrefs.SetInt("PrimerGuardadoHighscore", 1);
