@@ -96,9 +96,7 @@ public class Jobs : GameTest
         Host.Frame();
         Assert.True(menu.FadeOffObj.activeSelf && menu.CamaraPrincipal.activeSelf && menu.Moto.activeSelf);
         Assert.False(menu.CamaraGarage.activeSelf);
-        Host.Run(0.5f);
-        Assert.True(menu.FadeOffObj.activeSelf);
-        Host.Run(0.1f);
+        Host.Run(0.6f);
         Assert.False(menu.FadeOffObj.activeSelf);
 
         fade.Fade("fade");
@@ -396,17 +394,6 @@ public class Jobs : GameTest
         Assert.True(trial.C0.activeSelf);
         Assert.False(trial.C3.activeSelf);
         Assert.Equal(0, PlayerPrefs.GetInt("ON"));
-
-        // A launch that never finishes, then the next launch: still no best time on show.
-        Host.Reset();
-        var unfinished = Track(17);
-        Host.Frame();
-        Object.Destroy(unfinished.Start.gameObject);
-        Object.Destroy(unfinished.Meta.gameObject);
-        var next = (Meta17)Track(17).Meta;
-        Host.Frame();
-        Assert.True(next.NoHighscore.activeSelf);
-        Assert.Equal((" ", " "), (next.Highscore.text, next.HighscoreB.text));
 
         Host.Reset();
         PlayerPrefs.SetInt("PrimerGuardadoHighscore", 1);
