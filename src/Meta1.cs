@@ -41,7 +41,7 @@ public class Meta1 : MonoBehaviour {
 	}
 	void Update () {
 
-		TiempoB = ElTiempo.Tiempo; ;
+		TiempoB = ElTiempo.Tiempo;
 
 		if (MetaCruzada == 0) {
 			TiempoMeta.text = " ";

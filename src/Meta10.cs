@@ -41,7 +41,7 @@ public class Meta10 : MonoBehaviour {
 	}
 	void Update () {
 
-		TiempoB10 = ElTiempo10.Tiempo10; ;
+		TiempoB10 = ElTiempo10.Tiempo10;
 
 		if (MetaCruzada10 == 0) {
 			TiempoMeta10.text = " ";

@@ -41,7 +41,7 @@ public class Meta11 : MonoBehaviour {
 	}
 	void Update () {
 
-		TiempoB11 = ElTiempo11.Tiempo11; ;
+		TiempoB11 = ElTiempo11.Tiempo11;
 
 		if (MetaCruzada11 == 0) {
 			TiempoMeta11.text = " ";

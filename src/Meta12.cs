@@ -41,7 +41,7 @@ public class Meta12 : MonoBehaviour {
 	}
 	void Update () {
 
-		TiempoB12 = ElTiempo12.Tiempo12; ;
+		TiempoB12 = ElTiempo12.Tiempo12;
 
 		if (MetaCruzada12 == 0) {
 			TiempoMeta12.text = " ";

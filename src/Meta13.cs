@@ -41,7 +41,7 @@ public class Meta13 : MonoBehaviour {
 	}
 	void Update () {
 
-		TiempoB13 = ElTiempo13.Tiempo13; ;
+		TiempoB13 = ElTiempo13.Tiempo13;
 
 		if (MetaCruzada13 == 0) {
 			TiempoMeta13.text = " ";

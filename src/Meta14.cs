@@ -56,7 +56,7 @@ public class Meta14 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		TiempoB14 = ElTiempo14.Tiempo14; ;
+		TiempoB14 = ElTiempo14.Tiempo14;
 
 		if (MetaCruzada14 == 0) {
 			TiempoMeta14.text = " ";

@@ -56,7 +56,7 @@ public class Meta15 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		TiempoB15 = ElTiempo15.Tiempo15; ;
+		TiempoB15 = ElTiempo15.Tiempo15;
 
 		if (MetaCruzada15 == 0) {
 			TiempoMeta15.text = " ";

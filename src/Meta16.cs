@@ -49,7 +49,7 @@ public class Meta16 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		TiempoB16 = ElTiempo16.Tiempo16; ;
+		TiempoB16 = ElTiempo16.Tiempo16;
 
 		if (MetaCruzada16 == 0) {
 			TiempoMeta16.text = " ";
